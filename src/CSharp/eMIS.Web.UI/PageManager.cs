@@ -123,7 +123,7 @@ namespace eMIS.Web.UI
 				html += line.Substring(posEnd,posBegin-posEnd);
 				posEnd = line.IndexOf("#}",posBegin)+2;
 				strTag = line.Substring(posBegin+2,posEnd-posBegin-4);
-				if (uiMode == "自定义")
+				if (uiMode == "自定义" && customUITo != "")
 					html += objects[strTag].RenderHtml(customUITo);
 				else
 					html += objects[strTag].RenderHtml();

@@ -5,6 +5,7 @@ namespace eMIS.Web.UI
         private const string type = "Stats";
         public eStats()
         {
+            Type = type;
         }
     }
 }

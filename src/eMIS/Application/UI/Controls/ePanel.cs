@@ -16,7 +16,7 @@ namespace eMIS.Web.UI
             string clsName = Name;
             str += "var " + Name + "= new emis.Panel(" + XmlHelper.ToJSON(parameters) + ".obj);\n";
             if (XmlHelper.GetProperty(parameters, "autoRender") == "true") str += clsName + ".render();\n";
-            if (XmlHelper.GetProperty(parameters, "autoReize") == "true") str += clsName + ".resize();\n";
+            if (XmlHelper.GetProperty(parameters, "autoResize") == "true") str += clsName + ".resize();\n";
             return str;
         }
     }
