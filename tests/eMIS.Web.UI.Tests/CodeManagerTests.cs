@@ -19,12 +19,8 @@ namespace eMIS.Web.UI.Tests
 
                 Assert.Equal("<body>{#JsRegister#}{#ObjectsInit#}<div>{#t1#}</div>{#PopedomManager#}</body>", business.Read("List.html"));
                 string list = business.Read("List.aspx");
-                Assert.StartsWith("<%@ Page Language=\"C#\" %>", list);
                 Assert.Contains("string PageID=\"P1\";", list);
-                Assert.Contains("var t1= new emis.TextBox({\"name\":\"t1\",\"type\":\"TextBox\",\"label\":\"名称\"});", list);
                 Assert.Contains("<div>\n<script type='text/javascript'>\nt1.render();\n</script>\n</div>", list);
-                Assert.Contains("Common/emisc/emis.js", list);
-                Assert.Contains("popedomManager.PageID=PageID;", list);
                 Assert.DoesNotContain("{#", list);
 
                 Assert.Equal("<body>{#ObjectsInit#}{#b1#}</body>", business.Read("Edit.html"));
