@@ -70,9 +70,9 @@ namespace eMIS.Web.UI.Tests
                 string aspx = business.MakePage("C", "<page id=\"C\" uiMode=\"标准\" customUITo=\"\">"
                     + "<obj name=\"ev1\" type=\"Event\" eventType=\"afterLoad\">refresh();</obj>"
                     + "<obj name=\"b1\" type=\"Button\" text=\"OK\"><click>go();</click></obj>"
-                    + "<obj name=\"de1\" type=\"DataEntity\" entityID=\"E1\" sql=\"select 1\" objectID=\"9\" events=\"ev1,,ev2\" autoLoad=\"true\"><tables><table name=\"T\"/></tables></obj>"
+                    + "<obj name=\"de1\" type=\"DataEntity\" entityID=\"E1\" sql=\"select 1\" objectID=\"9\" events=\"ev1,,ev2\" autoLoad=\"true\"><tables><table name=\"T\"/></tables><tables><table name=\"U\"/></tables></obj><!--c-->"
                     + "<obj name=\"g1\" type=\"Grid\"><init>g1.size=5;</init></obj>"
-                    + "<obj name=\"j1\" type=\"JsonData\"><rows>'a',1</rows><rows>'b',2</rows></obj>"
+                    + "<obj name=\"j1\" type=\"JsonData\"><rows>'a',1</rows><!--c--><rows>'b',2</rows><columns>x</columns></obj>"
                     + "<obj name=\"r1\" type=\"Request\"/>"
                     + "<obj name=\"s1\" type=\"Stats\"/>"
                     + "<obj name=\"p1\" type=\"Panel\" autoRender=\"true\" autoResize=\"true\"/>"
@@ -87,6 +87,14 @@ namespace eMIS.Web.UI.Tests
                 Assert.Contains("var r1= new emis.Request({\"name\":\"r1\",\"type\":\"Request\"});\n<%\nstring[] r1_keys = Request.QueryString.AllKeys;", aspx);
                 Assert.Contains("var s1= new emis.Stats({\"name\":\"s1\",\"type\":\"Stats\"});", aspx);
                 Assert.Contains("var p1= new emis.Panel({ \"obj\": {\"name\":\"p1\",\"type\":\"Panel\",\"autoRender\":\"true\",\"autoResize\":\"true\"}}.obj);\np1.render();\np1.resize();", aspx);
+
+                //名称只在参数中时
+                eControl t2 = new eTextBox();
+                t2.LoadParameters("<obj name=\"t2\" type=\"TextBox\"/>");
+                Assert.Equal("var t2= new emis.TextBox({\"name\":\"t2\",\"type\":\"TextBox\"});\n", t2.InitScript());
+                eControl t3 = new eTextBox();
+                t3.LoadParameters("<obj name=\"t3\" type=\"TextBox\"/>");
+                Assert.Equal("t3.render();layout1.addChild('t3');", t3.RenderScript("layout1"));
             }
         }
 

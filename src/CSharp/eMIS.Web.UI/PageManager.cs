@@ -33,13 +33,11 @@ namespace eMIS.Web.UI
 			customUITo = xml.DocumentElement.Attributes["customUITo"].InnerText;
 			
 			XmlNodeList nodes= xml.DocumentElement.SelectNodes("obj");
-			XmlNode node = nodes[0];
 			IControl control = null;
-			while( node != null )
+			foreach( XmlNode node in nodes )
 			{
 				control = GetObject( node );
 				objects.Add( control.Name, control );
-				node = node.NextSibling;
 			}
 
 			control = new eObjectsInit();

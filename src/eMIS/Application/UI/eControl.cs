@@ -80,7 +80,7 @@ namespace eMIS.Web.UI
             {
                 string json = XmlHelper.ToJSON(xml);
                 json = json.Substring(9, json.Length - 10);//{OBJ:X} ->X
-                str = "var " + name + "= new emis." + type + "(" + json + ");\n";
+                str = "var " + Name + "= new emis." + type + "(" + json + ");\n";
             }
             return str;
         }
@@ -112,14 +112,14 @@ namespace eMIS.Web.UI
         {
             string str = "";
             if (GetProperty("disabled") != "true")//为了防止IE中多级子节点引起的内存泄漏才在RenderScript里调用addChild而不是在InitScript里
-                str = name + ".render();" + customUITo + ".addChild('" + name + "');";
+                str = Name + ".render();" + customUITo + ".addChild('" + Name + "');";
             return str;
         }
         public virtual string RenderScript()
         {
             string str = "";
             if (GetProperty("disabled") != "true")
-                str = name + ".render();";
+                str = Name + ".render();";
             return str;
         }
         public void LoadParameters(string xml)

@@ -20,12 +20,8 @@ namespace eMIS.Web.UI
             if (xd.DocumentElement.Attributes["objectID"] != null)
                 xd.DocumentElement.RemoveAttribute("objectID");
             XmlNodeList nl = xd.DocumentElement.SelectNodes("tables");
-            XmlNode node = nl[0];
-            while (node != null)
-            {
-                xd.DocumentElement.RemoveChild(node);
-                node = node.NextSibling;
-            }
+            for (int i = 0; i < nl.Count; i++)
+                xd.DocumentElement.RemoveChild(nl[i]);
 
             string json = XmlHelper.ToJSON(xd);
             json = json.Substring(9, json.Length - 10);//{OBJ:X} ->X

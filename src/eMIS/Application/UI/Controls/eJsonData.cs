@@ -17,12 +17,10 @@ namespace eMIS.Web.UI
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(Parameters);
             XmlNodeList nl = xmldoc.DocumentElement.SelectNodes("rows");
-            XmlNode node = nl[0];
             StringBuilder sb = new StringBuilder();
-            while (node != null)
+            foreach (XmlNode node in nl)
             {
                 sb.Append(",[," + node.InnerText + "]");
-                node = node.NextSibling;
             }
             string script="\n";
             script += "var " + Name+ "= new emis.JsonData();\n";
