@@ -58,15 +58,15 @@ namespace eMIS.Web.UI
 			((ePopedomManager)control).BusinessID = businessId;
 			objects.Add("PopedomManager",control);			
 
-			string sbCustomUI;
+			string customHtml;
 			string strHtml;
 			if (uiMode == "自定义")
 			{
-				sbCustomUI = GetCustomHtml(businessId,pageName+".chtm");
+				customHtml = GetCustomHtml(businessId,pageName+".chtm");
 				if (customUITo == "")
-					strHtml = GetPageHtml(businessId,pageName,sbCustomUI);
+					strHtml = GetPageHtml(businessId,pageName,customHtml);
 				else 
-					strHtml = GetPageHtml(businessId,pageName,sbCustomUI,customUITo);
+					strHtml = GetPageHtml(businessId,pageName,customHtml,customUITo);
 			}
 			else
 			{
@@ -130,9 +130,9 @@ namespace eMIS.Web.UI
 			return html;
 		}
 
-		private string GetCustomHtml( string businessId,string pageName )
+		private string GetCustomHtml( string businessId,string fileName )
 		{
-			string line = configurationFile.GetFileText( businessId, pageName );
+			string line = configurationFile.GetFileText( businessId, fileName );
 			
 			string strHtml;
 
@@ -149,7 +149,7 @@ namespace eMIS.Web.UI
 			return strHtml;
 		}
 
-		private string GetPageHtml( string businessId, string pageName, string sb, string objectName )
+		private string GetPageHtml( string businessId, string pageName, string customHtml, string objectName )
 		{
 			string line = configurationFile.GetFileText(businessId,pageName+".html.standard");
 			
@@ -160,7 +160,7 @@ namespace eMIS.Web.UI
 			{
 				int pos1 = line.IndexOf("#}",pos)+2;
 				strPage = line.Substring(0,pos-1);
-				((IContainer)objects[objectName]).CustomUIHtml=sb;
+				((IContainer)objects[objectName]).CustomUIHtml=customHtml;
 				strPage += ((IContainer)objects[objectName]).OuterHtml();
 				strPage += line.Substring(pos1);
 			}
@@ -172,7 +172,7 @@ namespace eMIS.Web.UI
 			return strPage;
 		}
 
-		public string GetPageHtml( string businessId, string pageName, string sb )
+		public string GetPageHtml( string businessId, string pageName, string customHtml )
 		{
 			string line = configurationFile.GetFileText(businessId,pageName+".html.standard");
 			
@@ -182,7 +182,7 @@ namespace eMIS.Web.UI
 			strPage = line.Substring(0,pos-1);
 
 			pos = line.IndexOf("<!--UIEnd-->")+12;
-			strPage += sb;
+			strPage += customHtml;
 			strPage += line.Substring(pos);
 
 			return strPage;
