@@ -39,23 +39,23 @@ namespace eMIS.Web.UI
         public override string RenderHtml()
         {
             StringBuilder sbHtml = new StringBuilder();
-            StringBuilder sbJS = new StringBuilder();
+            StringBuilder sbCss = new StringBuilder();
             sbHtml.AppendLine("<script type='text/javascript' src='" + webRootPath + "Common/emisc/emis.js' ></script>");
-            sbJS.AppendLine("<link href='" + webRootPath + "Common/emisc/emis.css' rel='Stylesheet' />");
-            string p;
+            sbCss.AppendLine("<link href='" + webRootPath + "Common/emisc/emis.css' rel='Stylesheet' />");
+            string path;
             foreach (KeyValuePair<string, IControl> kvp in objects)
             {
                 if (objects[kvp.Key].JsPath != null)
                 {
-                    p=objects[kvp.Key].JsPath;
-                    if (existedPath.IndexOf(p) == -1)
+                    path=objects[kvp.Key].JsPath;
+                    if (existedPath.IndexOf(path) == -1)
                     {
-                        existedPath += p;
-                        sbHtml.AppendLine("<script type='text/javascript' src='" + webRootPath + "/Common/emisc" + p + "' charset='utf-8'></script>");
+                        existedPath += path;
+                        sbHtml.AppendLine("<script type='text/javascript' src='" + webRootPath + "/Common/emisc" + path + "' charset='utf-8'></script>");
                     }
                 }
             }
-            return sbJS.ToString()+ sbHtml.ToString() ;
+            return sbCss.ToString()+ sbHtml.ToString() ;
         }
         public override string RenderHtml(string customUITo)
         {

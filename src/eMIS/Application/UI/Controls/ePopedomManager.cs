@@ -38,8 +38,8 @@ namespace eMIS.Web.UI
         {
             string str = "\n<%\n";
             str += "PopedomManager popedomManager = new PopedomManager(this.Context.Session[\"UserID\"].ToString());\n";
-            string stri1 = "string emis_popedom_buttons=\"";
-            string stri2 = "string emis_popedom_from_items=\"";
+            string buttons = "string emis_popedom_buttons=\"";
+            string formItems = "string emis_popedom_from_items=\"";
             IControl c = null;
             foreach (KeyValuePair<string, IControl> kvp in objects)
             {
@@ -47,11 +47,11 @@ namespace eMIS.Web.UI
                 switch (c.Type)
                 {
                     case "Button":
-                        stri1 = stri1 + "," + c.Name;
+                        buttons = buttons + "," + c.Name;
                         break;
                     case "Form":
                         if (c.GetProperty("itemsType") == "edit")
-                            stri2 = stri2 + "," + c.GetProperty("items");
+                            formItems = formItems + "," + c.GetProperty("items");
                         break;
                     case "DataEntity":
                         str = str + "\npopedomManager.AddEntity(\"" + c.GetProperty("entityID") + "\",\"" + c.Name + "\");\n";
@@ -60,10 +60,10 @@ namespace eMIS.Web.UI
                         break;
                 }
             }
-            stri1 = stri1 + "\";";
-            stri2 = stri2 + "\";";
-            str = str + stri1 + "\n";
-            str = str + stri2 + "\n";
+            buttons = buttons + "\";";
+            formItems = formItems + "\";";
+            str = str + buttons + "\n";
+            str = str + formItems + "\n";
             str = str + "popedomManager.BusinessID=\"" + businessId + "\";\n";
             str += "popedomManager.Buttons=emis_popedom_buttons;\n";
             str += "popedomManager.FormItems=emis_popedom_from_items;\n";
